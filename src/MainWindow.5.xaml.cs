@@ -621,6 +621,12 @@ namespace PC_Smart_Cleaner__6._1_
             fixcount5++;
         }
         /// <summary>
+        /// Step 6, antivirus. Nothing starts FixTimer6: the antivirus has no repair step.
+        /// </summary>
+        private void FixTimer6_Tick(object sender, EventArgs e)
+        {
+        }
+        /// <summary>
         /// Starts the first selected step in the order 1, 2, 3, 4, 5, 7, 8, 9. Step 6 has no timer
         /// of its own; its box is ticked by timers 7 and 8. The firewall step is taken only while
         /// Firewallenabled is false. If nothing is selected, nothing starts, since there is no else

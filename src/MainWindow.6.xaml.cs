@@ -12,6 +12,7 @@ using System.Management;
 using Microsoft.Win32;
 using System.Windows.Interop;
 using Forms = System.Windows.Forms;
+using PC_Smart_Cleaner__6._1_.Classes;
 
 
 namespace PC_Smart_Cleaner__6._1_
@@ -54,7 +55,123 @@ namespace PC_Smart_Cleaner__6._1_
         public static String FirewallCheck = "FCheck.dat";
         public static String ShortcutErrors = "SCErrors.dat";
         public static String DefragErrors = "DefragErrors.dat";
+        /// <summary>
+        /// Trial and activation files: KeyFile marks the Pro edition, timein holds the trial's
+        /// start date and timeout marks an expired trial.
+        /// </summary>
+        public static String KeyFile = "KFile.dat";
+        public static String timein = "TIn.dat";
+        public static String timeout = "TOut.dat";
+        /// <summary>
+        /// Repair markers of the trial chain, under the names PopUp reads.
+        /// </summary>
+        public static String DiskRepair = "DRepair.dat";
+        public static String JunkRepair = "JRepair.dat";
+        public static String BrowserRepair = "BRepair.dat";
+        public static String RegistryRepair = "RRepair.dat";
+        public static String SecurityRepair = "SRepair.dat";
         private delegate void UpdateProgressBarDelegate(DependencyProperty dp, Object value);
+
+        /// <summary>
+        /// The activation key. It holds no value, so resdata accepts no entry.
+        /// </summary>
+        string Key;
+        /// <summary>
+        /// The trial's length in days, and the days left as checkit2 last counted them.
+        /// </summary>
+        int dtotal = 30;
+        string dcount;
+
+        /// <summary>
+        /// timer1 paces the activation wait, timer2 to timer10 run scan steps 1 to 9, TimerRepair
+        /// animates the fixing panel and FixTimer1 to FixTimer9 run the repair steps.
+        /// </summary>
+        Forms.Timer timer1;
+        Forms.Timer timer2;
+        Forms.Timer timer3;
+        Forms.Timer timer4;
+        Forms.Timer timer5;
+        Forms.Timer timer6;
+        Forms.Timer timer7;
+        Forms.Timer timer8;
+        Forms.Timer timer9;
+        Forms.Timer timer10;
+        Forms.Timer TimerRepair;
+        Forms.Timer FixTimer1;
+        Forms.Timer FixTimer2;
+        Forms.Timer FixTimer3;
+        Forms.Timer FixTimer4;
+        Forms.Timer FixTimer5;
+        Forms.Timer FixTimer6;
+        Forms.Timer FixTimer7;
+        Forms.Timer FixTimer8;
+        Forms.Timer FixTimer9;
+
+        /// <summary>
+        /// Tick counters of the scan steps (timecountN for step N) and of the repair steps.
+        /// </summary>
+        int timecount1 = 0;
+        int timecount2 = 0;
+        int timecount3 = 0;
+        int timecount4 = 0;
+        int timecount5 = 0;
+        int timecount6 = 0;
+        int timecount7 = 0;
+        int timecount8 = 0;
+        int timecount9 = 0;
+        int fixcount1 = 0;
+        int fixcount2 = 0;
+        int fixcount3 = 0;
+        int fixcount4 = 0;
+        int fixcount5 = 0;
+        int fixcount7 = 0;
+        int fixcount8 = 0;
+        int fixcount9 = 0;
+        int final = 0;
+        int timecheck = 0;
+        // Next frame of ShowImage and ShowImage1.
+        int ctr = 1;
+        int ctr1 = 1;
+
+        /// <summary>
+        /// Set by a trial repair step that wrote a new marker.
+        /// </summary>
+        bool create1 = false;
+        bool create2 = false;
+        bool create3 = false;
+        bool create4 = false;
+        bool create5 = false;
+        bool Firewallenabled = false;
+        bool antivirusstatus = false;
+
+        Type NetFwMgrType = Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
+
+        /// <summary>
+        /// What the scan steps walk: system .exe files, recent shortcuts, browser entries, temp
+        /// folder entries and drives.
+        /// </summary>
+        string[] RL;
+        string[] SFA;
+        string[] ID;
+        string[] tempdata;
+        string[] drive;
+        DriveInfo[] di;
+        SystemData sd = new SystemData();
+
+        /// <summary>
+        /// The parts addthem and addthem2 build for each selected task.
+        /// </summary>
+        Image img, img1, img2, img3, img4, img5, img6, img7, img8;
+        StackPanel FI1, FI2, FI3, FI4, FI5, FI6, FI7, FI8, FI9;
+        StackPanel FI1A, FI2A, FI3A, FI4A, FI5A, FI6A, FI7A, FI8A, FI9A;
+        CheckBox DCB, JCB, BOB, RDB, SSB, AVB, FWB, SFB, DDB;
+        CheckBox DCB1, JCB1, BOB1, RDB1, SSB1, AVB1, FWB1, SFB1, DDB1;
+        Border BDisk, BJunk, BBrowser, BRegistry, BSecurity, BAnti, BFire, BShort, BDefrag;
+        Border BDisk1, BJunk1, BBrowser1, BRegistry1, BSecurity1, BAnti1, BFire1, BShort1, BDefrag1;
+        TextBlock BT1, BT2, BT3, BT4, BT5, BT6, BT7, BT8, BT9;
+        TextBlock BTb1, BTb2, BTb3, BTb4, BTb5, BTb6, BTb7, BTb8, BTb9;
+        TextBlock EC1, EC2, EC3, EC4, EC5, EC6, EC7, EC8, EC9;
+        TextBlock title_now1;
 
 
 

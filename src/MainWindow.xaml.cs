@@ -14,6 +14,306 @@ namespace PC_Smart_Cleaner__6._1_
 {
     public partial class MainWindow : Window
     {
+        public MainWindow()
+        {
+            InitializeComponent();
+            initcheck();
+            checkit2();
+            timeinit();
+            TimerInit();
+            sysdata();
+            AFCheck();
+        }
+
+        // Creates the scan timers. It runs again at every scan, so each scan starts on new timers.
+        public void timeinit()
+        {
+            // The list walkers tick every 10 ms, the fixed-length steps every 100 ms.
+            timer2 = new Forms.Timer();
+            timer2.Tick += new EventHandler(timer2_Tick);
+            timer2.Interval = 10;
+            timer3 = new Forms.Timer();
+            timer3.Tick += new EventHandler(timer3_Tick);
+            timer3.Interval = 10;
+            timer4 = new Forms.Timer();
+            timer4.Tick += new EventHandler(timer4_Tick);
+            timer4.Interval = 10;
+            timer5 = new Forms.Timer();
+            timer5.Tick += new EventHandler(timer5_Tick);
+            timer5.Interval = 10;
+            timer6 = new Forms.Timer();
+            timer6.Tick += new EventHandler(timer6_Tick);
+            timer6.Interval = 100;
+            timer7 = new Forms.Timer();
+            timer7.Tick += new EventHandler(timer7_Tick);
+            timer7.Interval = 100;
+            timer8 = new Forms.Timer();
+            timer8.Tick += new EventHandler(timer8_Tick);
+            timer8.Interval = 100;
+            timer9 = new Forms.Timer();
+            timer9.Tick += new EventHandler(timer9_Tick);
+            timer9.Interval = 10;
+            timer10 = new Forms.Timer();
+            timer10.Tick += new EventHandler(timer10_Tick);
+            timer10.Interval = 100;
+
+            TimerRepair = new Forms.Timer();
+            TimerRepair.Tick += new EventHandler(TimerRepair_Tick);
+            TimerRepair.Interval = 500;
+        }
+
+        // The activation wait timer
+        void timer1_Tick(object sender, EventArgs e)
+        {
+            resdata();
+        }
+
+        // The disk cleanup timer
+        void timer2_Tick(object sender, EventArgs e)
+        {
+            // Get all of our test tasks count.
+            int DIT = di.Length;
+
+            // Progress bar Minimum & Maximum
+            P_bar.Minimum = 0;
+            P_bar.Maximum = DIT;
+
+            ///////////
+            /////////// Animation & text switch over ////////////////////////////
+            /////////////////////////////////////////////////////////////////////
+            BitmapImage i1 = new BitmapImage(new Uri("Images/disk.png", UriKind.Relative));
+            Icons.Source = i1;
+            if (Icons.Source == i1) { AniScan.Visibility = Visibility.Visible; }
+            ////////////////////////////////////////////////////////////////////////
+            //////////
+
+            if (timecount1 < DIT)
+            {
+                Current_Title.Text = "Disk Cleanup";
+                Dir.Text = "Scanning: " + di[timecount1].Name;
+                P_bar.Value = timecount1;
+                BDisk.Visibility = Visibility.Visible;
+            }
+            else
+            {
+
+                // Stop the timer when the task parts reach the max count.
+
+                timer2.Stop();
+                ///////////
+                /////////// Animation & text switch over ////////////////////
+                /////////////////////////////////////////////////////////////
+                Icons.Source = null;
+                AniScan.Visibility = Visibility.Hidden;
+                BDisk.Visibility = Visibility.Hidden;
+                DCB.IsChecked = true;
+                /////////////////////////////////////////////////////////////
+                /////////////
+
+                // The count is chosen in the same order as the registry step: the repair file,
+                // then the errors file, then 0, and only the repair file when KeyFile exists.
+                if (!File.Exists(KeyFile))
+                {
+                    // Counter
+                    if (!File.Exists(DiskRepair))
+                    {
+                        if (File.Exists(DiskErrors))
+                        {
+                            StreamReader str = new StreamReader(DiskErrors);
+                            string line = str.ReadLine();
+                            count1 = Convert.ToInt32(line);
+                            str.Close();
+                        }
+                        else
+                        {
+                            count1 = 0;
+                        }
+
+                    }
+                    else
+                    {
+                        StreamReader str = new StreamReader(DiskRepair);
+                        string line = str.ReadLine();
+                        count1 = Convert.ToInt32(line);
+                        str.Close();
+                    }
+                }
+                else
+                {
+                    if (!File.Exists(DiskRepair))
+                    {
+                        // Counter
+                        count1 = 0;
+
+                    }
+                    else
+                    {
+                        StreamReader str = new StreamReader(DiskRepair);
+                        string line = str.ReadLine();
+                        count1 = Convert.ToInt32(line);
+                        str.Close();
+                    }
+                }
+
+                if (count1 == 0)
+                {
+                    // Error Counter text set to Lawn green if count1 is 0
+                    EC1.Foreground = Brushes.LawnGreen;
+                }
+
+                // Set The Error Counter Text
+                EC1.Text = count1.ToString();
+
+                // Self explanatory.
+                boolcheckT2();
+
+            }
+
+            timecount1++;
+        }
+        // The junk files timer
+        void timer3_Tick(object sender, EventArgs e)
+        {
+            // Get all of our test tasks count.
+            int TDT = tempdata.Length;
+
+            // Progress bar Minimum & Maximum
+            P_bar.Minimum = 0;
+            P_bar.Maximum = TDT;
+
+            ///////////
+            /////////// Animation & text switch over ////////////////////////////
+            /////////////////////////////////////////////////////////////////////
+            BitmapImage i1 = new BitmapImage(new Uri("Images/junk.png", UriKind.Relative));
+            Icons.Source = i1;
+            if (Icons.Source == i1) { AniScan.Visibility = Visibility.Visible; }
+            ////////////////////////////////////////////////////////////////////////
+            //////////
+
+            if (timecount2 < TDT)
+            {
+                BJunk.Visibility = Visibility.Visible;
+                Current_Title.Text = "Junk Files";
+                Dir.Text = "Scanning: " + tempdata[timecount2];
+                P_bar.Value = timecount2;
+            }
+            else
+            {
+
+                // Stop the timer when the task parts reach the max count.
+
+                timer3.Stop();
+                ///////////
+                /////////// Animation & text switch over ////////////////////
+                /////////////////////////////////////////////////////////////
+                Icons.Source = null;
+                AniScan.Visibility = Visibility.Hidden;
+                BJunk.Visibility = Visibility.Hidden;
+                /////////////////////////////////////////////////////////////
+                /////////////
+
+                if (!File.Exists(JunkErrors))
+                {
+                    // The count is written only when the file is absent, so an existing file keeps
+                    // its earlier value while count2 and EC2 still take the current TDT.
+                    StreamWriter tpw = new StreamWriter(JunkErrors);
+                    tpw.WriteLine(TDT);
+                    tpw.Close();
+                    File.SetAttributes(JunkErrors, FileAttributes.Hidden);
+                }
+
+                count2 = TDT;
+
+                EC2.Text = TDT.ToString();
+
+                if (TDT == 0)
+                {
+                    EC2.Foreground = Brushes.LawnGreen;
+                }
+
+                JCB.IsChecked = true;
+
+                Current_Title.Text = "";
+                Dir.Text = "";
+
+                // Self explanatory.
+                boolcheckT3();
+
+            }
+
+            timecount2++;
+        }
+        // The browser timer
+        void timer4_Tick(object sender, EventArgs e)
+        {
+            // Get all of our test tasks count.
+            int IDT = ID.Length;
+
+            // Progress bar Minimum & Maximum
+            P_bar.Minimum = 0;
+            P_bar.Maximum = IDT;
+
+            ///////////
+            /////////// Animation & text switch over ////////////////////////////
+            /////////////////////////////////////////////////////////////////////
+            BitmapImage i1 = new BitmapImage(new Uri("Images/browser.png", UriKind.Relative));
+            Icons.Source = i1;
+            if (Icons.Source == i1) { AniScan.Visibility = Visibility.Visible; }
+            ////////////////////////////////////////////////////////////////////////
+            //////////
+
+            if (timecount3 < IDT)
+            {
+                BBrowser.Visibility = Visibility.Visible;
+                Current_Title.Text = "Browser Optimization";
+                Dir.Text = "Scanning: " + ID[timecount3];
+                P_bar.Value = timecount3;
+            }
+            else
+            {
+
+                // Stop the timer when the task parts reach the max count.
+
+                timer4.Stop();
+                ///////////
+                /////////// Animation & text switch over ////////////////////
+                /////////////////////////////////////////////////////////////
+                Icons.Source = null;
+                AniScan.Visibility = Visibility.Hidden;
+                BBrowser.Visibility = Visibility.Hidden;
+                /////////////////////////////////////////////////////////////
+                /////////////
+
+                if (!File.Exists(BrowserErrors))
+                {
+                    StreamWriter tpw = new StreamWriter(BrowserErrors);
+                    tpw.WriteLine(IDT);
+                    tpw.Close();
+                    File.SetAttributes(BrowserErrors, FileAttributes.Hidden);
+                }
+
+                count3 = IDT;
+
+                // addthem2 gives the browser row EC9.
+                EC9.Text = IDT.ToString();
+
+                if (IDT == 0)
+                {
+                    EC9.Foreground = Brushes.LawnGreen;
+                }
+
+                BOB.IsChecked = true;
+
+                Current_Title.Text = "";
+                Dir.Text = "";
+
+                // Self explanatory.
+                boolcheckT4();
+
+            }
+
+            timecount3++;
+        }
         // The registry Repair timer
         void timer5_Tick(object sender, EventArgs e)
         {
