@@ -25,6 +25,47 @@ namespace PC_Smart_Cleaner__6._1_
             AFCheck();
         }
 
+        // Select all: ticks or unticks the nine task boxes together.
+        private void SelectAll_Checked(object sender, RoutedEventArgs e)
+        {
+            check_uncheck_all(true, DC, JC, BO, RD, SS, AV, FW, SF, DD);
+        }
+
+        private void SelectAll_Unchecked(object sender, RoutedEventArgs e)
+        {
+            check_uncheck_all(false, DC, JC, BO, RD, SS, AV, FW, SF, DD);
+        }
+
+        // Scan: builds the scan and summary rows for the ticked tasks and starts the first step.
+        // Each step hands on to the next through its boolcheckTN, and the last one shows the
+        // results.
+        private void Scan_Click(object sender, RoutedEventArgs e)
+        {
+            if (checkthem() == true)
+            {
+                MessageBox.Show("Please select at least one task to scan.");
+                return;
+            }
+
+            scaninit();
+            // Rows of an earlier scan are removed, so a new scan does not stack on them.
+            Panels.Children.Clear();
+            Panels2.Children.Clear();
+
+            DiskClean();
+            JunkData();
+            intdata();
+            RegLocation();
+            SFCheck();
+
+            addthem();
+            addthem2();
+            vis();
+
+            Scanning_Can.Visibility = Visibility.Visible;
+            boolcheck();
+        }
+
         // Creates the scan timers. It runs again at every scan, so each scan starts on new timers.
         public void timeinit()
         {
