@@ -66,6 +66,27 @@ namespace PC_Smart_Cleaner__6._1_
             boolcheck();
         }
 
+        // Repair: CanFix covers the Repair area while the fix chain ticks the summary boxes.
+        private void Repair_Click(object sender, RoutedEventArgs e)
+        {
+            CanFix.Visibility = Visibility.Visible;
+            TimerRepair.Start();
+            FixBoolMain();
+        }
+
+        // Scan Again: leaves the results and finish panels for the task boxes.
+        private void ScanAgain_Click(object sender, RoutedEventArgs e)
+        {
+            uncheck();
+            TimerRepair.Stop();
+            Can_Result.Visibility = Visibility.Hidden;
+            CanFix.Visibility = Visibility.Hidden;
+            Can_Fix.Visibility = Visibility.Hidden;
+            Can_Fix2.Visibility = Visibility.Hidden;
+            CanFin.Visibility = Visibility.Hidden;
+            CanRes.Visibility = Visibility.Hidden;
+        }
+
         // Creates the scan timers. It runs again at every scan, so each scan starts on new timers.
         public void timeinit()
         {
