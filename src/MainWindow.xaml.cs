@@ -87,6 +87,29 @@ namespace PC_Smart_Cleaner__6._1_
             CanRes.Visibility = Visibility.Hidden;
         }
 
+        // Activate: timer1 shows the wait panel, then resdata checks the key.
+        private void Activate_Click(object sender, RoutedEventArgs e)
+        {
+            timer1.Start();
+        }
+
+        private void About_Click(object sender, RoutedEventArgs e)
+        {
+            Win_About about = new Win_About();
+            about.Owner = this;
+            about.ShowDialog();
+        }
+
+        // After a result was shown, closing the window leaves the reminder in the screen's corner.
+        private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (pageref == true)
+            {
+                PopUp popUp = new PopUp();
+                popUp.Show();
+            }
+        }
+
         // Creates the scan timers. It runs again at every scan, so each scan starts on new timers.
         public void timeinit()
         {
