@@ -897,9 +897,57 @@ namespace PC_Smart_Cleaner__6._1_
                 else
                 {
                     BoolCheckBtns(true);
-                    // The total covers steps 1 to 6. Only the message is replaced here; the title,
-                    // image and slider are not set by this branch.
-                    Error_Message.Text = "There are " + (count1 + count2 + count3 + count4 + count5 + count6) + " Issues in your system. Please Repair these Errors.";
+                    // The total covers steps 1 to 6.
+                    if (count1 + count2 + count3 + count4 + count5 + count6 == 0)
+                    {
+                        #region NO PROBLEM FOUND
+                        Error_Message.Text = "No More Issues were Found";
+                        Error_Message.Foreground = Brushes.LawnGreen;
+                        var uri = new Uri("Images/ok.png", UriKind.Relative);
+                        att.Source = new BitmapImage(uri);
+
+                        Error_Title.Text = "No Problems";
+                        Error_Title.Style = (Style)Resources["Grad1"];
+
+                        ResSlider.Value = 0;
+                        SliderTitle2.Text = "Good";
+                        SliderTitle2.Foreground = Brushes.LawnGreen;
+
+                        BoolCheckBtns(false);
+                        #endregion
+
+                        // A zero issue count still becomes "Medium" (slider 5) when no antivirus
+                        // was found, as in boolcheckT8.
+                        if (antivirusstatus == false)
+                        {
+                            Error_Title.Text = "Attention!";
+                            Error_Title.Style = (Style)Resources["Grad"];
+
+                            Error_Message.Text = "Please Get An Antivirus.";
+                            Error_Message.Foreground = Brushes.Red;
+                            var uri1 = new Uri("Images/attention.png", UriKind.Relative);
+                            att.Source = new BitmapImage(uri1);
+
+                            ResSlider.Value = 5;
+                            SliderTitle2.Text = "Medium";
+                            SliderTitle2.Foreground = Brushes.OrangeRed;
+                        }
+                    }
+
+                    else
+                    {
+                        Error_Message.Text = "There are " + (count1 + count2 + count3 + count4 + count5 + count6) + " Issues in your system. Please Repair these Errors.";
+                        Error_Message.Foreground = Brushes.Red;
+                        var uri = new Uri("Images/attention.png", UriKind.Relative);
+                        att.Source = new BitmapImage(uri);
+
+                        Error_Title.Text = "Attention!";
+                        Error_Title.Style = (Style)Resources["Grad"];
+
+                        ResSlider.Value = 10;
+                        SliderTitle2.Text = "Bad";
+                        SliderTitle2.Foreground = Brushes.Red;
+                    }
                 }
             }
         }
@@ -1002,7 +1050,6 @@ namespace PC_Smart_Cleaner__6._1_
                             {
                                 Error_Title.Text = "Attention!";
                                 Error_Title.Style = (Style)Resources["Grad"];
-                                EC8.Foreground = Brushes.Red;
 
                                 Error_Message.Text = "Please Get An Antivirus.";
                                 Error_Message.Foreground = Brushes.Red;

@@ -793,10 +793,10 @@ namespace PC_Smart_Cleaner__6._1_
             {
                 BShort.Visibility = Visibility.Visible;
                 Current_Title.Text = "Shortcut Fix";
-                // Only ticks 11 to SFAT + 9 show an item, which covers indexes 1 to SFAT − 1. With
-                // SFAT = 3, ticks 11 and 12 show SFA[1] and SFA[2], and ticks 0 to 10 show the
+                // Ticks 10 to SFAT + 9 show an item, which covers indexes 0 to SFAT − 1. With
+                // SFAT = 3, ticks 10 to 12 show SFA[0] to SFA[2], and ticks 0 to 9 show the
                 // generic text.
-                if (timecount8 > 10)
+                if (timecount8 >= 10)
                 {
                     Dir.Text = "Scanning: " + SFA[timecount8 - 10];
                 }
