@@ -388,7 +388,7 @@ namespace PC_Smart_Cleaner__6._1_
                     BJunk1.Visibility = Visibility.Hidden;
                     if (System.IO.File.Exists(JunkRepair))
                         File.Delete(JunkRepair);
-                    var tempDir = System.IO.Path.GetTempPath().Replace("\\Temp", "");
+                    var tempDir = System.IO.Path.GetTempPath();
                     clearFolder(tempDir);
                     PFixing.Value = 0;
                     fixcount2 = -1;
