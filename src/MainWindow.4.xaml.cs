@@ -232,7 +232,7 @@ namespace PC_Smart_Cleaner__6._1_
                 // An existing marker is left as it is, so repeated repairs do not touch it again.
                 if (File.Exists(dataPath) == false)
                 {
-                    File.Create(dataPath);
+                    File.Create(dataPath).Close();
                     File.SetAttributes(dataPath, FileAttributes.Hidden);
                 }
             }

@@ -258,7 +258,7 @@ namespace PC_Smart_Cleaner__6._1_
             }
             if (check9 == true)
             {
-                timer9.Start();
+                FixTimer9.Start();
                 return;
             }
             else

@@ -283,13 +283,16 @@ namespace PC_Smart_Cleaner__6._1_
             Sysboard.Text = sd.QueryComputerSystem("manufacturer") + ", " + sd.QueryComputerSystem("model");
 
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT Caption FROM Win32_OperatingSystem");
+            ManagementObjectCollection captions = searcher.Get();
             string os = string.Empty;
             // If the query returns several rows, the last caption wins. With no rows, os stays
             // empty and only the bit text is shown.
-            foreach (ManagementObject caption in searcher.Get())
+            foreach (ManagementObject caption in captions)
             {
                 os = caption["Caption"].ToString();
             }
+            captions.Dispose();
+            searcher.Dispose();
             // This reports the bitness of Windows itself, so a 32-bit process on 64-bit Windows
             // still shows 64 Bit.
             bool a1 = Environment.Is64BitOperatingSystem;
@@ -563,6 +566,7 @@ namespace PC_Smart_Cleaner__6._1_
 
 
                 }
+                reg.Close();
             }
             catch (Exception)
             {

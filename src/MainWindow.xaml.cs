@@ -473,6 +473,7 @@ namespace PC_Smart_Cleaner__6._1_
                         StreamReader str = new StreamReader(RegistryRepair);
                         string line = str.ReadLine();
                         count4 = Convert.ToInt32(line);
+                        str.Close();
                     }
                 }
                 else
@@ -490,6 +491,7 @@ namespace PC_Smart_Cleaner__6._1_
                         StreamReader str = new StreamReader(RegistryRepair);
                         string line = str.ReadLine();
                         count4 = Convert.ToInt32(line);
+                        str.Close();
                     }
                 }
 
@@ -581,6 +583,7 @@ namespace PC_Smart_Cleaner__6._1_
                         StreamReader str = new StreamReader(SecurityRepair);
                         string line = str.ReadLine();
                         count5 = Convert.ToInt32(line);
+                        str.Close();
                     }
                 }
                 else
@@ -596,6 +599,7 @@ namespace PC_Smart_Cleaner__6._1_
                         StreamReader str = new StreamReader(SecurityRepair);
                         string line = str.ReadLine();
                         count5 = Convert.ToInt32(line);
+                        str.Close();
                     }
                 }
 
@@ -914,7 +918,7 @@ namespace PC_Smart_Cleaner__6._1_
                 if (!File.Exists(DefragErrors))
                 {
                     // Did not register any
-                    File.Create(DefragErrors);
+                    File.Create(DefragErrors).Close();
                     File.SetAttributes(DefragErrors, FileAttributes.Hidden);
                 }
 

@@ -16,13 +16,16 @@ namespace PC_Smart_Cleaner__6._1_.Classes
         {
             string value = string.Empty;
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem");
-            foreach (ManagementObject obj in searcher.Get())
+            ManagementObjectCollection results = searcher.Get();
+            foreach (ManagementObject obj in results)
             {
                 if (obj[name] != null)
                 {
                     value = obj[name].ToString();
                 }
             }
+            results.Dispose();
+            searcher.Dispose();
             return value;
         }
 
