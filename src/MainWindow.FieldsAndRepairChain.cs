@@ -320,11 +320,11 @@ namespace PC_Smart_Cleaner__6._1_
             try
             {
                 DirectoryInfo di = new DirectoryInfo(path);
-                DirectorySecurity AccessRules = removesecurity(di);
+                removesecurity(di);
                 Directory.Delete(path, true);
                 Directory.CreateDirectory(path);
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
         }
@@ -347,7 +347,7 @@ namespace PC_Smart_Cleaner__6._1_
                 Directory.CreateDirectory(INTERNET_CACHE);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
 
@@ -359,7 +359,7 @@ namespace PC_Smart_Cleaner__6._1_
                 Directory.CreateDirectory(COOKIES);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
 
@@ -371,7 +371,7 @@ namespace PC_Smart_Cleaner__6._1_
                 Directory.CreateDirectory(HISTORY);
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
             }
 

@@ -295,8 +295,7 @@ namespace PC_Smart_Cleaner__6._1_
             searcher.Dispose();
             // This reports the bitness of Windows itself, so a 32-bit process on 64-bit Windows
             // still shows 64 Bit.
-            bool a1 = Environment.Is64BitOperatingSystem;
-            if (a1 == true)
+            if (Environment.Is64BitOperatingSystem == true)
             {
                 sysarc.Text = os + "64 Bit ";
             }
@@ -442,7 +441,6 @@ namespace PC_Smart_Cleaner__6._1_
                 foreach (string name in names)
                 {
                     list.Add(name);
-                    ListBoxItem item = new ListBoxItem();
                     // The cache, history and cookie folders belong to the current user, not to a
                     // browser. The same contents are listed again under every browser name.
                     list.Add(name + "\\" + Environment.SpecialFolder.InternetCache.ToString());

@@ -377,8 +377,7 @@ namespace PC_Smart_Cleaner__6._1_
             {
                 if (File.Exists(MainWindow.AntivirusCheck) == true)
                 {
-                    bool AV = antif();
-                    if (AV == true)
+                    if (antif() == true)
                     {
                         AntivirusCount.Text = "Installed";
                     }
@@ -396,8 +395,7 @@ namespace PC_Smart_Cleaner__6._1_
             {
                 if (File.Exists(MainWindow.AntivirusCheck) == true)
                 {
-                    bool AV = antif();
-                    if (AV == true)
+                    if (antif() == true)
                     {
                         AntivirusCount.Text = "Installed";
                     }
