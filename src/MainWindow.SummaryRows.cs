@@ -41,13 +41,13 @@ namespace PC_Smart_Cleaner__6._1_
                 DCB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text 
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Disk Errors";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                DCB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Disk Errors";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                DCB1.Content = label;
 
                 // Checkbox butttery
                 DCB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -98,13 +98,13 @@ namespace PC_Smart_Cleaner__6._1_
                 JCB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Junk Errors";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                JCB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Junk Errors";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                JCB1.Content = label;
 
                 // Checkbox butttery
                 JCB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -154,13 +154,13 @@ namespace PC_Smart_Cleaner__6._1_
                 BOB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Browser Issues";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                BOB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Browser Issues";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                BOB1.Content = label;
 
                 // Checkbox butttery
                 BOB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -209,13 +209,13 @@ namespace PC_Smart_Cleaner__6._1_
                 RDB1.Margin = new Thickness(0, 4, 157, 2);
                 
                 //Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Registry Defrag";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                RDB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Registry Defrag";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                RDB1.Content = label;
                 
                 //Checkbox butttery
                 RDB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -265,13 +265,13 @@ namespace PC_Smart_Cleaner__6._1_
                 SSB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Security Issues";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                SSB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Security Issues";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                SSB1.Content = label;
 
                 // Checkbox butttery
                 SSB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -322,13 +322,13 @@ namespace PC_Smart_Cleaner__6._1_
                 AVB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Antivirus Check";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                AVB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Antivirus Check";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                AVB1.Content = label;
 
                 // Checkbox butttery
                 AVB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -378,13 +378,13 @@ namespace PC_Smart_Cleaner__6._1_
                 FWB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Firewall Check";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                FWB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Firewall Check";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                FWB1.Content = label;
 
                 // Checkbox butttery
                 FWB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -434,13 +434,13 @@ namespace PC_Smart_Cleaner__6._1_
                 SFB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Shortcut Issues";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                SFB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Shortcut Issues";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                SFB1.Content = label;
 
                 // Checkbox butttery
                 SFB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];
@@ -490,13 +490,13 @@ namespace PC_Smart_Cleaner__6._1_
                 DDB1.Margin = new Thickness(0, 4, 157, 2);
 
                 // Text
-                TextBlock t10w = new TextBlock();
-                t10w.Text = "Disk Defrag";
-                t10w.Foreground = Brushes.White;
-                t10w.FontWeight = System.Windows.FontWeights.Bold;
-                t10w.Margin = new Thickness(31, 0, -126, 0);
-                t10w.Width = 130;
-                DDB1.Content = t10w;
+                TextBlock label = new TextBlock();
+                label.Text = "Disk Defrag";
+                label.Foreground = Brushes.White;
+                label.FontWeight = System.Windows.FontWeights.Bold;
+                label.Margin = new Thickness(31, 0, -126, 0);
+                label.Width = 130;
+                DDB1.Content = label;
 
                 // Checkbox butttery
                 DDB1.Style = (Style)Resources["DiscreteCheckBoxStyle"];

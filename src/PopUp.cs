@@ -525,20 +525,20 @@ namespace PC_Smart_Cleaner__6._1_
         {
             // SecurityCenter2 is queried on the local machine by name. Where that namespace does
             // not exist, the query throws and the catch below reports false.
-            string Path = "\\\\" + Environment.MachineName + "\\root\\SecurityCenter2";
+            string wmipathstr = "\\\\" + Environment.MachineName + "\\root\\SecurityCenter2";
             try
             {
-                var searcher = new ManagementObjectSearcher(Path, "SELECT * FROM AntivirusProduct");
+                var searcher = new ManagementObjectSearcher(wmipathstr, "SELECT * FROM AntivirusProduct");
                 var instances = searcher.Get();
                 // Reading Count runs the query. Any registered AntivirusProduct counts as
                 // installed, whatever its enabled or up-to-date state.
                 return instances.Count > 0;
             }
-            catch (Exception Are)
+            catch (Exception ex)
             {
                 // Errors only go to the console, which a WPF app normally lacks, so a failed query
                 // looks the same as having no antivirus.
-                Console.WriteLine(Are.Message);
+                Console.WriteLine(ex.Message);
             }
             return false;
         }
