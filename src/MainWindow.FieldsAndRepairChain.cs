@@ -152,7 +152,7 @@ namespace PC_Smart_Cleaner__6._1_
         /// </summary>
         string[] RL;
         string[] SFA;
-        string[] ID;
+        string[] browserdata;
         string[] tempdata;
         string[] drive;
         DriveInfo[] di;

@@ -421,7 +421,7 @@ namespace PC_Smart_Cleaner__6._1_
             RL = Directory.GetFiles(systempath, "*.exe", SearchOption.TopDirectoryOnly);
         }
 
-        public void intdata()
+        public void BrowserData()
         {
             List<string> list = new List<string>();
 
@@ -570,9 +570,9 @@ namespace PC_Smart_Cleaner__6._1_
             {
             }
 
-            // Any exception ends the walk early, so ID holds whatever was gathered before it,
-            // possibly nothing.
-            ID = list.ToArray();
+            // Any exception ends the walk early, so browserdata holds whatever was gathered before
+            // it, possibly nothing.
+            browserdata = list.ToArray();
         }
 
         public void AFCheck()

@@ -54,7 +54,7 @@ namespace PC_Smart_Cleaner__6._1_
 
             DiskClean();
             JunkData();
-            intdata();
+            BrowserData();
             RegLocation();
             SFCheck();
 
@@ -332,11 +332,11 @@ namespace PC_Smart_Cleaner__6._1_
         void timer4_Tick(object sender, EventArgs e)
         {
             // Get all of our test tasks count.
-            int IDT = ID.Length;
+            int BDT = browserdata.Length;
 
             // Progress bar Minimum & Maximum
             P_bar.Minimum = 0;
-            P_bar.Maximum = IDT;
+            P_bar.Maximum = BDT;
 
             ///////////
             /////////// Animation & text switch over ////////////////////////////
@@ -347,11 +347,11 @@ namespace PC_Smart_Cleaner__6._1_
             ////////////////////////////////////////////////////////////////////////
             //////////
 
-            if (timecount3 < IDT)
+            if (timecount3 < BDT)
             {
                 BBrowser.Visibility = Visibility.Visible;
                 Current_Title.Text = "Browser Optimization";
-                Dir.Text = "Scanning: " + ID[timecount3];
+                Dir.Text = "Scanning: " + browserdata[timecount3];
                 P_bar.Value = timecount3;
             }
             else
@@ -372,17 +372,17 @@ namespace PC_Smart_Cleaner__6._1_
                 if (!File.Exists(BrowserErrors))
                 {
                     StreamWriter tpw = new StreamWriter(BrowserErrors);
-                    tpw.WriteLine(IDT);
+                    tpw.WriteLine(BDT);
                     tpw.Close();
                     File.SetAttributes(BrowserErrors, FileAttributes.Hidden);
                 }
 
-                count3 = IDT;
+                count3 = BDT;
 
                 // addthem2 gives the browser row EC9.
-                EC9.Text = IDT.ToString();
+                EC9.Text = BDT.ToString();
 
-                if (IDT == 0)
+                if (BDT == 0)
                 {
                     EC9.Foreground = Brushes.LawnGreen;
                 }
